@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class AmmoContained : MonoBehaviour {
+
+    public int ammo = 6;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Dimensions : MonoBehaviour {
+
+    public float xSize;
+    public float ySize;
+
+
+}

@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+
+public class EnemySchemaLevel3 : EnemyLevelSchema
+{
+
+    private Stack<FutureObject> futureEnemies;
+
+    private long countNextTick;
+    private long currentTick;
+    private long nextEnemyTick;
+
+    private System.Random random;
+
+
+    public EnemySchemaLevel3()
+        : base()
+    {
+        futureEnemies = new Stack<FutureObject>();
+        random = new System.Random();
+
+        AddGroupOfFutureEnemys(1800, 7, 5, 15);
+        AddGroupOfFutureEnemys(1400, 6, 5, 15);
+        AddGroupOfFutureEnemys(1000, 5, 5, 20);
+        AddGroupOfFutureEnemys(600, 4, 5, 20);
+        AddGroupOfFutureEnemys(200, 3, 5, 20);
+
+        countNextTick = 0;
+    }
+
+    private void AddGroupOfFutureEnemys(long startingTick, int numberOfEnemies, byte maxDifficulty, int tickSpread)
+    {
+        FutureObject[] tempFutureEnemies = new FutureObject[numberOfEnemies];
+        for (int j = 0; j < numberOfEnemies; j++)
+        {
+            long trick = startingTick + (j * tickSpread);
+            byte row = RandomByte(100);
+            byte difficulty = RandomByte(maxDifficulty);
+            FutureObject enemyJ = new FutureObject(trick, row, difficulty);
+            tempFutureEnemies[j] = enemyJ;
+        }
+        AddFutureEnemiesReverseArray(tempFutureEnemies);
+    }
+
+    private void AddFutureEnemiesReverseArray(FutureObject[] tempFutureEnemies)
+    {
+        for (int j = (tempFutureEnemies.Length - 1); j >= 0; j--)
+        {
+            addFutureEnemy(tempFutureEnemies[j]);
+        }
+    }
+
+    private byte RandomByte(byte max)
+    {
+        return (byte)random.Next(0, (int)max);
+    }
+
+    private void addFutureEnemy(FutureObject futureObject)
+    {
+        futureEnemies.Push(futureObject);
+    }
+
+    private void addFutureEnemy(long length, byte rowLocation, byte difficulty)
+    {
+        futureEnemies.Push(new FutureObject(length, rowLocation, difficulty));
+    }
+
+    public FutureObject nextFutureEnemy()
+    {
+        return futureEnemies.Pop();
+    }
+
+    public bool hasFutureEnemyThisTick()
+    {
+        bool hasEnemy = false;
+        if (isNotDone())
+        {
+            hasEnemy = futureEnemyAvalible();
+        }
+        return hasEnemy;
+    }
+
+    private bool futureEnemyAvalible()
+    {
+        currentTick = countNextTick;
+        countNextTick++;
+        if (currentTick == tickNextEnemyIsOn())
+        {
+            return true;
+        }
+        return false;
+    }
+
+    private long tickNextEnemyIsOn()
+    {
+        return futureEnemies.Peek().timeInTicks;
+    }
+
+    private bool isNotDone() { return !isDone(); }
+
+    public bool isDone()
+    {
+        if (futureEnemies.Count == 0) { return true; }
+        return false;
+    }
+
+    public bool isLastEnemy()
+    {
+        if (futureEnemies.Count <= 1) { return true; }
+        return false;
+    }
+}

@@ -1,0 +1,57 @@
+using UnityEngine;
+
+namespace FadeIn
+{
+	internal class StraightLinePlot:LineStrategy
+	{
+		// immutable
+		private readonly int totalIncrements;
+		private readonly float totalLength;
+	
+		// mutable
+		private int currentIncrement;
+		private float currentLength;
+		private float momentum;
+	
+		internal StraightLinePlot (int increments, float totalLength)
+		{
+			this.totalIncrements = increments;
+			this.totalLength = totalLength;
+			updateMomentum ();
+		}
+	
+		private void updateMomentum ()
+		{
+			momentum = lengthLeft () / incrementsLeft ();
+		}
+	
+		private float lengthLeft ()
+		{
+			return totalLength - currentLength;
+		}
+	
+		private float incrementsLeft ()
+		{
+			return totalIncrements - currentIncrement;
+		}
+	
+		public float nextIterate ()
+		{
+			currentLength += momentum;
+			updateMomentum ();
+			currentIncrement++;
+			if (currentLength > totalLength) {
+				Debug.Log ("Debug-StraightLinePlot:  We have a problem in this Class. it is going to long of a distance.");
+			}
+			return momentum;
+		}
+	
+		public bool isDone ()
+		{
+			if (currentIncrement >= totalIncrements) {
+				return true;
+			}
+			return false;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LifeContained : MonoBehaviour
+{
+	public int life = 25;
+}

@@ -1,0 +1,7 @@
+public interface ObjectCreateSchema
+{
+	bool isDone();
+	bool hasNextThisTick ();
+	void moveToNextTick ();	
+	FutureObject getFutureObject ();
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public abstract class Shootable : MonoBehaviour 
+{
+	public abstract void Hit();
+}
