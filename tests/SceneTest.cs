@@ -1,0 +1,34 @@
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+// Each test starts on an empty scene of the stand-in, and builds the little that its scripts need.
+public abstract class SceneTest
+{
+	protected SceneTest ()
+	{
+		Engine.Clear ();
+		Application.targetFrameRate = -1;
+		Application.loadedLevelName = "";
+	}
+
+	protected static GameObject Make (string name, float x = 0, float y = 0, float z = 0)
+	{
+		GameObject obj = new GameObject (name);
+		obj.transform.position = new Vector3 (x, y, z);
+		return obj;
+	}
+
+	protected static GameParameters Manager ()
+	{
+		return Make ("GameManager").AddComponent<GameParameters> ();
+	}
+
+	protected static void Run (int frames)
+	{
+		for (int i = 0; i < frames; i++) {
+			Engine.Frame ();
+		}
+	}
+}
