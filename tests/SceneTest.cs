@@ -25,6 +25,15 @@ public abstract class SceneTest
 		return Make ("GameManager").AddComponent<GameParameters> ();
 	}
 
+	protected static string[] Output (System.Action action)
+	{
+		System.IO.StringWriter output = new System.IO.StringWriter ();
+		System.Console.SetOut (output);
+		action ();
+		System.Console.SetOut (new System.IO.StreamWriter (System.Console.OpenStandardOutput ()) { AutoFlush = true });
+		return output.ToString ().Split (System.Environment.NewLine);
+	}
+
 	protected static void Run (int frames)
 	{
 		for (int i = 0; i < frames; i++) {
