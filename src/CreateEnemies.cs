@@ -84,6 +84,7 @@ public class CreateEnemies : MonoBehaviour {
 
     private void CreateLastEnemy()
     {
+        CreateEnemy();
         enemyManager.SetLastEnemy();
     }
 

@@ -67,7 +67,7 @@ public class CreateScenicObjects : MonoBehaviour {
         GameObject newClone = (GameObject) Instantiate(obj);
         newClone.transform.position += new Vector3(x, yFromHeight(obj), gameParameters.spawnZPos);
         newClone.transform.parent = this.transform;
-        randomYFlip(obj);
+        randomYFlip(newClone);
         return newClone;
     }
 

@@ -20,9 +20,31 @@ public abstract class SceneTest
 		return obj;
 	}
 
+	protected static GameObject Box (GameObject obj, string tag, float size)
+	{
+		obj.tag = tag;
+		obj.AddComponent<BoxCollider> ().size = new Vector3 (size, size, size);
+		return obj;
+	}
+
 	protected static GameParameters Manager ()
 	{
 		return Make ("GameManager").AddComponent<GameParameters> ();
+	}
+
+	protected static GameObject Player (int ammo, int life)
+	{
+		GameObject player = Make ("Player", 0, 0, 19);
+		player.AddComponent<Ammo> ().ammo = ammo;
+		player.AddComponent<Life> ().life = life;
+		return player;
+	}
+
+	protected static void Run (int frames)
+	{
+		for (int i = 0; i < frames; i++) {
+			Engine.Frame ();
+		}
 	}
 
 	protected static string[] Output (System.Action action)
@@ -32,12 +54,5 @@ public abstract class SceneTest
 		action ();
 		System.Console.SetOut (new System.IO.StreamWriter (System.Console.OpenStandardOutput ()) { AutoFlush = true });
 		return output.ToString ().Split (System.Environment.NewLine);
-	}
-
-	protected static void Run (int frames)
-	{
-		for (int i = 0; i < frames; i++) {
-			Engine.Frame ();
-		}
 	}
 }

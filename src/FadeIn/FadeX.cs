@@ -56,9 +56,9 @@ namespace FadeIn
 		private void applyMomentum ()
 		{
 			if (side == Side.LEFT) {
-				moveLeft (momentum);
-			} else if (side == Side.RIGHT) {
 				moveRight (momentum);
+			} else if (side == Side.RIGHT) {
+				moveLeft (momentum);
 			}
 		}
 
