@@ -26,12 +26,12 @@ public class ApproachTests : SceneTest
 		Assert.False (left.GetComponent<Walk> ().isWalking);
 		Run (1);
 		Assert.True (left.GetComponent<Walk> ().isWalking && left.GetComponent<NormalMotion> ().moveForward);
-		// The straight-line fades come up 1/fadeTicks short of their length.
-		Assert.Equal (-0.5f, left.position.x, 0.5f / 120);
-		Assert.Equal (0.3f, right.position.x, 0.3f / 120);
+		Assert.Equal (-0.5f, left.position.x, 0.0001f);
+		Assert.Equal (0.3f, right.position.x, 0.0001f);
 		Assert.Equal (0.2f, left.position.y, 0.0001f);
-		Assert.Equal (1, left.localScale.x, 0.5f / 120);
+		Assert.Equal (1, left.localScale.x, 0.0001f);
 		float z = left.position.z;
+		Assert.Equal (-9, z, 0.0001f);
 		Run (1);
 		Assert.Equal (z + 0.17f + 0.02f, left.position.z, 0.0001f);
 	}

@@ -37,13 +37,14 @@ namespace FadeIn
 	
 		public float nextIterate ()
 		{
+			float step = momentum;
 			currentLength += momentum;
-			updateMomentum ();
 			currentIncrement++;
+			updateMomentum ();
 			if (currentLength > totalLength) {
 				Debug.Log ("Debug-StraightLinePlot:  We have a problem in this Class. it is going to long of a distance.");
 			}
-			return momentum;
+			return step;
 		}
 	
 		public bool isDone ()
