@@ -53,7 +53,7 @@ public class EnemySchemaLevel2 : EnemyLevelSchema
 
     private byte RandomByte(byte max)
     {
-        return (byte)random.Next(0, (int)max);
+        return (byte)random.Next(0, max);
     }
 
     private void addFutureEnemy(FutureObject futureObject)

@@ -51,7 +51,7 @@ public class EnemySchemaLevel3 : EnemyLevelSchema
 
     private byte RandomByte(byte max)
     {
-        return (byte)random.Next(0, (int)max);
+        return (byte)random.Next(0, max);
     }
 
     private void addFutureEnemy(FutureObject futureObject)

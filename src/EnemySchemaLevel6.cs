@@ -60,7 +60,7 @@ public class EnemySchemaLevel6 : EnemyLevelSchema
     //Overload Funktions serve for a better user experience.
     private void SimpleAddGroupTrain(int numberOfEnimies)
     {
-        SimpleAddGroupTrain(numberOfEnimies, (int)defaultTickSpeed);
+        SimpleAddGroupTrain(numberOfEnimies, defaultTickSpeed);
     }
 
     private void SimpleAddGroupTrain(int numberOfEnemies, int tickSpeed)
@@ -117,7 +117,7 @@ public class EnemySchemaLevel6 : EnemyLevelSchema
 
     private byte RandomByte(byte max)
     {
-        return (byte)random.Next(0, (int)max);
+        return (byte)random.Next(0, max);
     }
 
     private void addFutureEnemy(FutureObject futureObject)

@@ -19,7 +19,7 @@ public class InflictDamageOnPass : MonoBehaviour
 	{
 		if (transform.position.z >= zPositionToInflictDamageFrom && hasNotInflictedDamange && IsNotDead ())
 		{
-			playersLife.reduce ((float) amountOfDamage);
+			playersLife.reduce (amountOfDamage);
 			hasNotInflictedDamange = false;
 		}
 	}

@@ -18,7 +18,7 @@ public class Level4Fruit : ObjectCreateSchema
 		
 		for (int i = 0; i < 250; i += 10)
 		{
-			NewFuture ((long)(2400 - i), 25, 75);
+			NewFuture (2400 - i, 25, 75);
 		}
 	}
 	

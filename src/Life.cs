@@ -40,7 +40,7 @@ public class Life : BarData
 
 	public override void reduce ()
 	{
-		reduce ((float)defaultHitAmount);
+		reduce (defaultHitAmount);
 	}
 
 	public override int getPercentageFull ()
