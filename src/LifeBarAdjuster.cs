@@ -71,7 +71,7 @@ public class LifeBarAdjuster : MonoBehaviour
 		if(lifePercentage > 50)
 		{
 			float red_green_percentage =  1 - ((float)(lifePercentage - 50) / 50);
-			red = (byte) (255 * red_green_percentage);;
+			red = (byte) (255 * red_green_percentage);
 		}
 		else
 		{
@@ -84,10 +84,6 @@ public class LifeBarAdjuster : MonoBehaviour
 
 	void SetColor(byte red, byte green, byte blue)
 	{
-		Color objectColor = colorChangeImage.color;
-		objectColor.g = green;
-		objectColor.r = red;
-		objectColor.b = blue;
 		colorChangeImage.color = new Color32(red, green, blue, 150);
 	}
 

@@ -17,13 +17,13 @@ namespace FadeIn
 		public static FadeY createFadeYStraight (Transform transform)
 		{
 			LineStrategy lineStrategy = newStraightLine (YDEPTH);
-			return new FadeY (transform.transform, YDEPTH, lineStrategy);
+			return new FadeY (transform, YDEPTH, lineStrategy);
 		}
 	
 		public static FadeY createFadeY (Transform transform)
 		{
 			LineStrategy lineStrategy = LineStrategyFactory.createCurve (fadeTicks (), YDEPTH, 0.1f);
-			return new FadeY (transform.transform, YDEPTH, lineStrategy);
+			return new FadeY (transform, YDEPTH, lineStrategy);
 		}
 	
 		public static FadeX createFadeX (Transform transform)
