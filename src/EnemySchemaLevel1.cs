@@ -48,9 +48,9 @@ public class EnemySchemaLevel1 : EnemyLevelSchema
         countNextTick = 0;
     }
 
-    private void addFutureEnemy(long length, byte rowLocation, byte difficulty)
+    private void addFutureEnemy(long timeInTicks, byte rowLocation, byte difficulty)
     {
-        futureEnemies.Push(new FutureObject(length, rowLocation, difficulty));
+        futureEnemies.Push(new FutureObject(timeInTicks, rowLocation, difficulty));
     }
 
     public FutureObject nextFutureEnemy()

@@ -32,10 +32,10 @@ public class EnemySchemaLevel3 : EnemyLevelSchema
         FutureObject[] tempFutureEnemies = new FutureObject[numberOfEnemies];
         for (int j = 0; j < numberOfEnemies; j++)
         {
-            long trick = startingTick + (j * tickSpread);
+            long timeInTicks = startingTick + (j * tickSpread);
             byte row = RandomByte(100);
             byte difficulty = RandomByte(maxDifficulty);
-            FutureObject enemyJ = new FutureObject(trick, row, difficulty);
+            FutureObject enemyJ = new FutureObject(timeInTicks, row, difficulty);
             tempFutureEnemies[j] = enemyJ;
         }
         AddFutureEnemiesReverseArray(tempFutureEnemies);
@@ -59,9 +59,9 @@ public class EnemySchemaLevel3 : EnemyLevelSchema
         futureEnemies.Push(futureObject);
     }
 
-    private void addFutureEnemy(long length, byte rowLocation, byte difficulty)
+    private void addFutureEnemy(long timeInTicks, byte rowLocation, byte difficulty)
     {
-        futureEnemies.Push(new FutureObject(length, rowLocation, difficulty));
+        futureEnemies.Push(new FutureObject(timeInTicks, rowLocation, difficulty));
     }
 
     public FutureObject nextFutureEnemy()

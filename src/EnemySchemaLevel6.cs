@@ -88,10 +88,10 @@ public class EnemySchemaLevel6 : EnemyLevelSchema
         FutureObject[] tempFutureEnemies = new FutureObject[numberOfEnemies];
         for (int j = 0; j < numberOfEnemies; j++)
         {
-            long trick = startingTick + (j * tickSpread);
+            long timeInTicks = startingTick + (j * tickSpread);
             byte row = RandomByte(100);
             byte difficulty = RandomByte(maxDifficulty);
-            FutureObject enemyJ = new FutureObject(trick, row, difficulty);
+            FutureObject enemyJ = new FutureObject(timeInTicks, row, difficulty);
             tempFutureEnemies[j] = enemyJ;
         }
         AddFutureEnemiesArray(tempFutureEnemies);
@@ -125,9 +125,9 @@ public class EnemySchemaLevel6 : EnemyLevelSchema
         futureEnemies.Enqueue(futureObject);
     }
 
-    private void addFutureEnemy(long length, byte rowLocation, byte difficulty)
+    private void addFutureEnemy(long timeInTicks, byte rowLocation, byte difficulty)
     {
-        futureEnemies.Enqueue(new FutureObject(length, rowLocation, difficulty));
+        futureEnemies.Enqueue(new FutureObject(timeInTicks, rowLocation, difficulty));
     }
 
     public FutureObject nextFutureEnemy()

@@ -23,11 +23,11 @@ public class FutureEnemyConversion {
 
     public GameObject getEnemyFromFutureEnemy(FutureObject futureEnemy){
         byte enemyDifficulty = futureEnemy.intensityInPercent;
-        byte enemyIndex = difficultyTearOf(enemyDifficulty);
+        byte enemyIndex = difficultyTierOf(enemyDifficulty);
         return enemies[enemyIndex];
     }
 
-    private byte difficultyTearOf(byte difficulty){
+    private byte difficultyTierOf(byte difficulty){
         byte enemyIndex = (byte)(enemies.Length - 1);
         byte differenceDepth = 0;
         for(byte j = 0; j < enemies.Length; j++){

@@ -37,9 +37,9 @@ public class TestLevel:EnemyLevelSchema
 		countNextTick = 0L;
 	}
 	
-	private void addFutureEnemy (long length, byte rowLocation, byte difficulty)
+	private void addFutureEnemy (long timeInTicks, byte rowLocation, byte difficulty)
 	{
-		futureEnemies.Push (new FutureObject(length, rowLocation, difficulty));
+		futureEnemies.Push (new FutureObject(timeInTicks, rowLocation, difficulty));
 	}
 	
 	public FutureObject nextFutureEnemy ()
