@@ -4,6 +4,7 @@ using Xunit;
 public class ShootingTests : SceneTest
 {
 	Ammo ammo;
+	Life life;
 	Animator playerAnimator;
 	GameObject enemy;
 
@@ -12,6 +13,7 @@ public class ShootingTests : SceneTest
 		Make ("Main Camera", 0, 0, 20).AddComponent<Camera> ().gameObject.tag = "MainCamera";
 		GameObject player = Player (5, 50);
 		ammo = player.GetComponent<Ammo> ();
+		life = player.GetComponent<Life> ();
 		playerAnimator = player.AddComponent<Animator> ();
 		playerAnimator.Play ("Base Layer.BilloBobing");
 		Fire fire = player.AddComponent<Fire> ();
@@ -113,7 +115,6 @@ public class ShootingTests : SceneTest
 	[Fact]
 	public void AnAppleRaisesLifeUpToMaxLifeAnAcornAddsItsAmmoAndEitherGoes ()
 	{
-		Life life = GameObject.Find ("Player").GetComponent<Life> ();
 		life.life = 90;
 		GameObject apple = Make ("Apple");
 		apple.AddComponent<HitApple> ().lifeContained = apple.AddComponent<LifeContained> ();
@@ -132,7 +133,6 @@ public class ShootingTests : SceneTest
 	[Fact]
 	public void AnEnemyThatPassesItsZUnhitCostsItsDamageOnceAndAHitOneNothing ()
 	{
-		Life life = GameObject.Find ("Player").GetComponent<Life> ();
 		GameObject passing = Make ("Passing", 0, 0, 9);
 		passing.AddComponent<Animator> ();
 		passing.AddComponent<InflictDamageOnPass> ().zPositionToInflictDamageFrom = 10;
